@@ -7,6 +7,11 @@ using GTA.Native;
 
 public partial class PoorDealership : Script
 {
+    List<Vehicle> vehlist;
+    List<Blip> bliplist;
+    bool stat;
+    bool lol;
+
     public PoorDealership()
     {
         vehlist = new List<Vehicle>();

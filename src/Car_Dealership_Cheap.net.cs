@@ -599,7 +599,7 @@ public partial class PoorDealership : Script
                                     }
                                 }
                             }
-                            if (isKeyPressed(Keys.F) == true)
+                            if (isKeyPressed(Keys.F) == true && vehlist.Contains(vehicle))
                             {
                                 Player.CanControlCharacter = true;
                                 ped.Task.LeaveVehicle();
@@ -608,7 +608,7 @@ public partial class PoorDealership : Script
                                 Wait(3000);
                                 Player.CanControlCharacter = true;
                             }
-                            if (isKeyPressed(Keys.G) == true)
+                            if (isKeyPressed(Keys.G) == true && vehlist.Contains(vehicle))
                             {
                                 Player.CanControlCharacter = true;
                                 vehlist[i].EngineRunning = true;

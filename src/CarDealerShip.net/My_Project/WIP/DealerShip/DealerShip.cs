@@ -163,6 +163,7 @@ public class PoorDealership : GTA.Script
          emporerlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListemp(ref emporerlist, i);
+         continue;
         }
         else
         {
@@ -225,6 +226,7 @@ public class PoorDealership : GTA.Script
          emporercraplist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListempc(ref emporercraplist, i);
+         continue;
         }
         else
         {
@@ -287,6 +289,7 @@ public class PoorDealership : GTA.Script
          sabrelist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListsab(ref sabrelist, i);
+         continue;
         }
         else
         {
@@ -349,6 +352,7 @@ public class PoorDealership : GTA.Script
          sabrecraplist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListsabc(ref sabrecraplist, i);
+         continue;
         }
         else
         {
@@ -411,6 +415,7 @@ public class PoorDealership : GTA.Script
          vigerolist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListvig(ref vigerolist, i);
+         continue;
         }
         else
         {
@@ -473,6 +478,7 @@ public class PoorDealership : GTA.Script
          vigerocraplist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListvigc(ref vigerocraplist, i);
+         continue;
         }
         else
         {
@@ -535,6 +541,7 @@ public class PoorDealership : GTA.Script
          sabregtlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListgt(ref sabregtlist, i);
+         continue;
         }
         else
         {
@@ -597,6 +604,7 @@ public class PoorDealership : GTA.Script
          peyotelist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListpey(ref peyotelist, i);
+         continue;
         }
         else
         {
@@ -659,6 +667,7 @@ public class PoorDealership : GTA.Script
          ingotlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListing(ref ingotlist, i);
+         continue;
         }
         else
         {
@@ -721,6 +730,7 @@ public class PoorDealership : GTA.Script
          marbellelist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListmar(ref marbellelist, i);
+         continue;
         }
         else
         {
@@ -783,6 +793,7 @@ public class PoorDealership : GTA.Script
          willardlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListwil(ref willardlist, i);
+         continue;
         }
         else
         {
@@ -845,6 +856,7 @@ public class PoorDealership : GTA.Script
          buccaneerlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListbuc(ref buccaneerlist, i);
+         continue;
         }
         else
         {
@@ -907,6 +919,7 @@ public class PoorDealership : GTA.Script
          dukeslist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListduk(ref dukeslist, i);
+         continue;
         }
         else
         {
@@ -969,6 +982,7 @@ public class PoorDealership : GTA.Script
          factionlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListfac(ref factionlist, i);
+         continue;
         }
         else
         {
@@ -1031,6 +1045,7 @@ public class PoorDealership : GTA.Script
          vincentlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListvin(ref vincentlist, i);
+         continue;
         }
         else
         {
@@ -1093,6 +1108,7 @@ public class PoorDealership : GTA.Script
          stalionlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListsta(ref stalionlist, i);
+         continue;
         }
         else
         {
@@ -1155,6 +1171,7 @@ public class PoorDealership : GTA.Script
          speedolist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListspe(ref speedolist, i);
+         continue;
         }
         else
         {
@@ -1217,6 +1234,7 @@ public class PoorDealership : GTA.Script
          rancherlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListran(ref rancherlist, i);
+         continue;
         }
         else
         {
@@ -1279,6 +1297,7 @@ public class PoorDealership : GTA.Script
          bobcatlist[i].NoLongerNeeded();
          playerCar.NoLongerNeeded();
          RemoveCarFromListbob(ref bobcatlist, i);
+         continue;
         }
         else
         {

@@ -9,19 +9,19 @@ public partial class PoorDealership : Script
 {
     List<Vehicle> vehlist;
     List<Blip> bliplist;
-    bool stat;
-    bool lol;
+    bool carsSpawned;
+    bool wantedForDamage;
 
     public PoorDealership()
     {
         vehlist = new List<Vehicle>();
-        lol = true;
+        wantedForDamage = true;
       Blip blip = Blip.AddBlip(new GTA.Vector3(-1672.61f, -21.68f, 9.68f));
         blip.Icon = BlipIcon.Building_Garage;
       blip.Name = "Bayview Motors";
       blip.Display = BlipDisplay.ArrowMapAndLegend;
       bliplist = new List<Blip>();
-      stat = true;
+      carsSpawned = true;
       bliplist.Add(blip);
       Ped[] peds = World.GetPeds(new GTA.Vector3(-1672.61f, -21.68f, 9.68f), 60f);
       foreach (Ped p in peds)
@@ -58,7 +58,6 @@ public partial class PoorDealership : Script
 
     void Spawn_Tick(object sender, EventArgs e)
     {
-        Player.Character.isInVehicle();
         for (int i = (bliplist.Count - 1); i > -1; i--)
         {
             if (Exists(bliplist[i]) == true)
@@ -66,7 +65,7 @@ public partial class PoorDealership : Script
 
                 if ((Player.Character.Position.DistanceTo(bliplist[i].Position)) >= 300)
                 {
-                    if (stat == true)
+                    if (carsSpawned == true)
                     {
                         Ped[] peds = World.GetPeds(bliplist[i].Position, 60f);
                         foreach (Ped p in peds)
@@ -88,15 +87,15 @@ public partial class PoorDealership : Script
                                 v.Delete();
                             }
                         }
-                        stat = false;
+                        carsSpawned = false;
                     }
                 }
                 if ((Player.Character.Position.DistanceTo(bliplist[i].Position)) < 200)
                 {
-                    if (stat == false)
+                    if (carsSpawned == false)
                     {
                         spawnalldacars();
-                        stat = true;
+                        carsSpawned = true;
                     }
                 }
             }
@@ -616,7 +615,6 @@ public partial class PoorDealership : Script
                                 Game.DisplayText("");
                                 Wait(3000);
                                 Player.WantedLevel = 2;
-                                Vehicle playerveh = Player.Character.CurrentVehicle;
                             }
                         }
                         else
@@ -654,7 +652,7 @@ public partial class PoorDealership : Script
                             {
                                 Wait(500);
                                 Player.WantedLevel = 1;
-                                lol = true;
+                                wantedForDamage = true;
                             }
                         }
                     }
@@ -666,7 +664,7 @@ public partial class PoorDealership : Script
                             {
                                 Wait(500);
                                 Player.WantedLevel = 1;
-                                lol = true;
+                                wantedForDamage = true;
                             }
                         }
                     }
@@ -674,9 +672,9 @@ public partial class PoorDealership : Script
             }
         }
 
-        if (Player.WantedLevel == 0 &&lol == true)
+        if (Player.WantedLevel == 0 &&wantedForDamage == true)
         {
-            lol = false;
+            wantedForDamage = false;
         }
     }
 
@@ -713,18 +711,18 @@ public partial class PoorDealership : Script
 
 
 
-                    Vector3[] autocarsThird = new Vector3[]{
+                    Vector3[] spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.5447f, -30.0773f, 8.8957f),
                 new Vector3(-1691.5447f,  -33.3273f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Emperor", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Emperor", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -733,18 +731,18 @@ public partial class PoorDealership : Script
                     }
 
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.5447f, -36.5273f, 8.8957f),
                 new Vector3(-1691.5447f,  -39.6273f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Emperor2", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Emperor2", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -752,18 +750,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.9447f, -42.8273f, 8.8957f),
                 new Vector3(-1691.9447f,  -46.0273f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("sabre", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("sabre", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -771,18 +769,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.9447f, -49.3273f, 8.8957f),
                 new Vector3(-1691.9447f,  -52.5073f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("sabre2", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("sabre2", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -790,18 +788,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.9447f, -55.6273f, 8.8957f),
                 new Vector3(-1691.9447f,  -58.7273f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Vigero", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Vigero", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -809,18 +807,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1691.9447f, -62.0273f, 8.8957f),
                 new Vector3(-1691.9447f,  -65.3273f, 8.8957f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Vigero2", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Vigero2", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 270;
@@ -829,19 +827,19 @@ public partial class PoorDealership : Script
                     }
 
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1655.5117f, -30.4727f  , 8.3804f),
                 new Vector3(-1658.5117f,  -30.4727f, 8.3804f),
                  new Vector3(-1661.5117f, -30.4727f , 8.3804f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Peyote", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Peyote", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 0;
@@ -849,18 +847,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1646.219f, -45.3306f , 6.5852f),
                 new Vector3(-1646.219f, -48.3306f , 6.5852f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("SabreGT", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("SabreGT", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -868,18 +866,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1670.099f, -27.9026f   , 8.2287f),
                 new Vector3(-1670.099f,  -30.9026f, 8.2287f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Ingot", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Ingot", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -887,17 +885,17 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1664.5117f, -30.4727f  , 8.3804f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Ingot", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Ingot", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 0;
@@ -906,19 +904,19 @@ public partial class PoorDealership : Script
                     }
 
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1670.099f, -33.9026f , 8.2287f),
                 new Vector3(-1670.099f, -36.9026f, 8.2287f),
                 new Vector3(-1670.099f, -39.9026f, 8.2287f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("marbella", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("marbella", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -926,19 +924,19 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1670.099f, -42.9026f , 8.2287f),
                 new Vector3(-1670.099f, -45.9026f, 8.2287f),
                 new Vector3(-1670.099f, -48.9026f, 8.2287f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Willard", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Willard", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -946,19 +944,19 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                 new Vector3(-1670.099f, -51.9026f , 8.2287f),
                 new Vector3(-1670.099f, -54.9026f, 8.2287f),
                 new Vector3(-1663.0546f, -66.4087f, 6.5451f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Buccaneer", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Buccaneer", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -967,19 +965,19 @@ public partial class PoorDealership : Script
                     }
 
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1647.1702f, -16.278f, 8.8037f),
                 new Vector3(-1647.1702f ,-13.278f , 8.8037f),
                 new Vector3(-1647.1702f , -10.278f, 8.8037f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Dukes", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Dukes", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -987,19 +985,19 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1648.704f, 2.9024f , 9.598f),
                 new Vector3(-1650.5758f , -0.5065f , 9.4837f),
                 new Vector3(-1650.5758f, -3.6065f, 9.4837f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("Vincent", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("Vincent", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -1007,17 +1005,17 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1647.3688f, -23.997f, 8.4878f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("stalion", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("stalion", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 90;
@@ -1025,18 +1023,18 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1655.5117f, -12.5727f, 8.3804f),
                 new Vector3(-1658.5117f , -13.1727f , 8.3804f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("stalion", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("stalion", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 180;
@@ -1044,17 +1042,17 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1664.4889f, -7.1625f , 9.4255f)
 			};
 
-                    for (int z = 0; z < autocarsThird.Length; ++z)
+                    for (int z = 0; z < spawnPoints.Length; ++z)
                     {
                         do
                         {
                             Wait(1);
-                            vehicle = World.CreateVehicle("bobcat", World.GetGroundPosition(autocarsThird[z]));
+                            vehicle = World.CreateVehicle("bobcat", World.GetGroundPosition(spawnPoints[z]));
                         }
                         while (!Exists(vehicle));
                         vehicle.Heading = 0;
@@ -1062,19 +1060,19 @@ public partial class PoorDealership : Script
 
                     }
 
-                    autocarsThird = new Vector3[]{
+                    spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1661.5117f, -13.5727f, 8.3804f),
                  new Vector3(-1664.5117f, -13.5727f, 8.3804f)
 			};
                     {
 
-                        for (int z = 0; z < autocarsThird.Length; ++z)
+                        for (int z = 0; z < spawnPoints.Length; ++z)
                         {
                             do
                             {
                                 Wait(1);
-                                vehicle = World.CreateVehicle("bobcat", World.GetGroundPosition(autocarsThird[z]));
+                                vehicle = World.CreateVehicle("bobcat", World.GetGroundPosition(spawnPoints[z]));
                             }
                             while (!Exists(vehicle));
                             vehicle.Heading = 180;
@@ -1082,19 +1080,19 @@ public partial class PoorDealership : Script
 
                         }
 
-                        autocarsThird = new Vector3[]{
+                        spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1664.9114f, -52.9746f, 6.5891f),
                 new Vector3(-1661.3877f , -47.8527f , 6.489f)
 
 			};
 
-                        for (int z = 0; z < autocarsThird.Length; ++z)
+                        for (int z = 0; z < spawnPoints.Length; ++z)
                         {
                             do
                             {
                                 Wait(1);
-                                vehicle = World.CreateVehicle("faction", World.GetGroundPosition(autocarsThird[z]));
+                                vehicle = World.CreateVehicle("faction", World.GetGroundPosition(spawnPoints[z]));
                             }
                             while (!Exists(vehicle));
                             vehicle.Heading = 180;
@@ -1102,18 +1100,18 @@ public partial class PoorDealership : Script
 
                         }
 
-                        autocarsThird = new Vector3[]{
+                        spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1663.0546f, -63.4087f, 6.5451f)
 
 			};
 
-                        for (int z = 0; z < autocarsThird.Length; ++z)
+                        for (int z = 0; z < spawnPoints.Length; ++z)
                         {
                             do
                             {
                                 Wait(1);
-                                vehicle = World.CreateVehicle("faction", World.GetGroundPosition(autocarsThird[z]));
+                                vehicle = World.CreateVehicle("faction", World.GetGroundPosition(spawnPoints[z]));
                             }
                             while (!Exists(vehicle));
                             vehicle.Heading = 90;
@@ -1121,7 +1119,7 @@ public partial class PoorDealership : Script
 
                         }
 
-                        autocarsThird = new Vector3[]{
+                        spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1658.2269f, 6.5236f, 9.895f),
                 new Vector3(-1655.2269f , 7.5236f , 9.895f),
@@ -1129,12 +1127,12 @@ public partial class PoorDealership : Script
 
 			};
 
-                        for (int z = 0; z < autocarsThird.Length; ++z)
+                        for (int z = 0; z < spawnPoints.Length; ++z)
                         {
                             do
                             {
                                 Wait(1);
-                                vehicle = World.CreateVehicle("speedo", World.GetGroundPosition(autocarsThird[z]));
+                                vehicle = World.CreateVehicle("speedo", World.GetGroundPosition(spawnPoints[z]));
                             }
                             while (!Exists(vehicle));
                             vehicle.Heading = 180;
@@ -1142,19 +1140,19 @@ public partial class PoorDealership : Script
 
                         }
 
-                        autocarsThird = new Vector3[]{
+                        spawnPoints = new Vector3[]{
                 new Vector3(-10000f, 10000f, 9.68f),
                  new Vector3(-1661.2269f, 5.5236f, 9.895f),
                  new Vector3(-1674.551f, -11.6783f, 9.403f),
                 new Vector3(-1674.551f , -4.6783f , 9.403f)
 			};
 
-                        for (int z = 0; z < autocarsThird.Length; ++z)
+                        for (int z = 0; z < spawnPoints.Length; ++z)
                         {
                             do
                             {
                                 Wait(1);
-                                vehicle = World.CreateVehicle("rancher", World.GetGroundPosition(autocarsThird[z]));
+                                vehicle = World.CreateVehicle("rancher", World.GetGroundPosition(spawnPoints[z]));
                             }
                             while (!Exists(vehicle));
                             vehicle.Heading = 180;
@@ -1165,8 +1163,7 @@ public partial class PoorDealership : Script
                 }
             }
         }
-        Vehicle[] vehicles1 = World.GetVehicles(new GTA.Vector3(-10000, 10000f, 9.68f), 20f);
-        foreach (Vehicle v in vehicles1)
+        foreach (Vehicle v in World.GetVehicles(new GTA.Vector3(-10000, 10000f, 9.68f), 20f))
         {
             if (v != Player.Character.CurrentVehicle)
             {

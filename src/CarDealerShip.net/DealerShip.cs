@@ -28,7 +28,7 @@ public class PoorDealership : GTA.Script
  private List<GTA.Vehicle> speedolist;
  private List<GTA.Vehicle> rancherlist;
  private List<GTA.Vehicle> bobcatlist;
- private bool stat;
+ private bool carsSpawned;
 
  public PoorDealership()
  {
@@ -52,7 +52,7 @@ public class PoorDealership : GTA.Script
   this.speedolist = new List<GTA.Vehicle>();
   this.rancherlist = new List<GTA.Vehicle>();
   this.bobcatlist = new List<GTA.Vehicle>();
-   stat = true;
+   carsSpawned = true;
    GTA.Vehicle[] AroundCar;
    GTA.Ped[] AroundPeds;
    GTA.Blip carBlip = GTA.Blip.AddBlip(new GTA.Vector3(-1672.61f, -21.68f, 9.68f));
@@ -70,11 +70,11 @@ public class PoorDealership : GTA.Script
     }
    }
    AroundCar = GTA.World.GetVehicles(new GTA.Vector3(-1672.61f, -21.68f, 9.68f), 60f);
-   foreach (GTA.Vehicle p in AroundCar)
+   foreach (GTA.Vehicle v in AroundCar)
    {
-    if (p != Player.Character.CurrentVehicle)
+    if (v != Player.Character.CurrentVehicle)
     {
-     p.NoLongerNeeded();
+     v.NoLongerNeeded();
     }
    }
 
@@ -100,7 +100,7 @@ public class PoorDealership : GTA.Script
     GTA.Ped[] AroundPeds;
     GTA.Vector3 p = this.Player.Character.Position;
     GTA.Vehicle[] AroundCar;
-    if (p.DistanceTo(bliplist[i].Position) >= 300f && stat)
+    if (p.DistanceTo(bliplist[i].Position) >= 300f && carsSpawned)
     {
      AroundPeds = GTA.World.GetPeds(bliplist[i].Position, 60f);
      foreach (GTA.Ped pa in AroundPeds)
@@ -119,13 +119,13 @@ public class PoorDealership : GTA.Script
        pv.Delete();
       }
      }
-     stat = false;
+     carsSpawned = false;
     }
 
-    if (this.Player.Character.Position.DistanceTo(bliplist[i].Position) < 200f && !stat)
+    if (this.Player.Character.Position.DistanceTo(bliplist[i].Position) < 200f && !carsSpawned)
     {
      this.spawnalldacars();
-     stat = true;
+     carsSpawned = true;
     }
 
    }
@@ -135,8 +135,8 @@ public class PoorDealership : GTA.Script
  void Isincar_Tick(object sender, EventArgs e)
  {
 
-  int orignalWLPlayer = Player.WantedLevel;
-  GTA.Ped MyP = this.Player.Character;
+  int wanted = Player.WantedLevel;
+  GTA.Ped ped = this.Player.Character;
 
   for (int i = emporerlist.Count - 1; i > -1; i--)
   {
@@ -145,7 +145,7 @@ public class PoorDealership : GTA.Script
 
     if (emporerlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(emporerlist[i]))
+     if (ped.isInVehicle(emporerlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -172,7 +172,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         emporerlist[i].EngineRunning = false;
        }
@@ -190,7 +190,7 @@ public class PoorDealership : GTA.Script
       {
        emporerlist[i].EngineRunning = true;
        RemoveCarFromListemp(ref emporerlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -208,7 +208,7 @@ public class PoorDealership : GTA.Script
 
     if (emporercraplist[i].Health > 0)
     {
-     if (MyP.isInVehicle(emporercraplist[i]))
+     if (ped.isInVehicle(emporercraplist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -235,7 +235,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         emporercraplist[i].EngineRunning = false;
        }
@@ -253,7 +253,7 @@ public class PoorDealership : GTA.Script
       {
        emporercraplist[i].EngineRunning = true;
        RemoveCarFromListempc(ref emporercraplist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -271,7 +271,7 @@ public class PoorDealership : GTA.Script
 
     if (sabrelist[i].Health > 0)
     {
-     if (MyP.isInVehicle(sabrelist[i]))
+     if (ped.isInVehicle(sabrelist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -298,7 +298,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         sabrelist[i].EngineRunning = false;
        }
@@ -316,7 +316,7 @@ public class PoorDealership : GTA.Script
       {
        sabrelist[i].EngineRunning = true;
        RemoveCarFromListsab(ref sabrelist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -334,7 +334,7 @@ public class PoorDealership : GTA.Script
 
     if (sabrecraplist[i].Health > 0)
     {
-     if (MyP.isInVehicle(sabrecraplist[i]))
+     if (ped.isInVehicle(sabrecraplist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -361,7 +361,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         sabrecraplist[i].EngineRunning = false;
        }
@@ -379,7 +379,7 @@ public class PoorDealership : GTA.Script
       {
        sabrecraplist[i].EngineRunning = true;
        RemoveCarFromListsabc(ref sabrecraplist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -397,7 +397,7 @@ public class PoorDealership : GTA.Script
 
     if (vigerolist[i].Health > 0)
     {
-     if (MyP.isInVehicle(vigerolist[i]))
+     if (ped.isInVehicle(vigerolist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -424,7 +424,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         vigerolist[i].EngineRunning = false;
        }
@@ -442,7 +442,7 @@ public class PoorDealership : GTA.Script
       {
        vigerolist[i].EngineRunning = true;
        RemoveCarFromListvig(ref vigerolist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -460,7 +460,7 @@ public class PoorDealership : GTA.Script
 
     if (vigerocraplist[i].Health > 0)
     {
-     if (MyP.isInVehicle(vigerocraplist[i]))
+     if (ped.isInVehicle(vigerocraplist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -487,7 +487,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         vigerocraplist[i].EngineRunning = false;
        }
@@ -505,7 +505,7 @@ public class PoorDealership : GTA.Script
       {
        vigerocraplist[i].EngineRunning = true;
        RemoveCarFromListvigc(ref vigerocraplist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -523,7 +523,7 @@ public class PoorDealership : GTA.Script
 
     if (sabregtlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(sabregtlist[i]))
+     if (ped.isInVehicle(sabregtlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -550,7 +550,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         sabregtlist[i].EngineRunning = false;
        }
@@ -568,7 +568,7 @@ public class PoorDealership : GTA.Script
       {
        sabregtlist[i].EngineRunning = true;
        RemoveCarFromListgt(ref sabregtlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -586,7 +586,7 @@ public class PoorDealership : GTA.Script
 
     if (peyotelist[i].Health > 0)
     {
-     if (MyP.isInVehicle(peyotelist[i]))
+     if (ped.isInVehicle(peyotelist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -613,7 +613,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         peyotelist[i].EngineRunning = false;
        }
@@ -631,7 +631,7 @@ public class PoorDealership : GTA.Script
       {
        peyotelist[i].EngineRunning = true;
        RemoveCarFromListpey(ref peyotelist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -649,7 +649,7 @@ public class PoorDealership : GTA.Script
 
     if (ingotlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(ingotlist[i]))
+     if (ped.isInVehicle(ingotlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -676,7 +676,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         ingotlist[i].EngineRunning = false;
        }
@@ -694,7 +694,7 @@ public class PoorDealership : GTA.Script
       {
        ingotlist[i].EngineRunning = true;
        RemoveCarFromListing(ref ingotlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -712,7 +712,7 @@ public class PoorDealership : GTA.Script
 
     if (marbellelist[i].Health > 0)
     {
-     if (MyP.isInVehicle(marbellelist[i]))
+     if (ped.isInVehicle(marbellelist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -739,7 +739,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         marbellelist[i].EngineRunning = false;
        }
@@ -757,7 +757,7 @@ public class PoorDealership : GTA.Script
       {
        marbellelist[i].EngineRunning = true;
        RemoveCarFromListmar(ref marbellelist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -775,7 +775,7 @@ public class PoorDealership : GTA.Script
 
     if (willardlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(willardlist[i]))
+     if (ped.isInVehicle(willardlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -802,7 +802,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         willardlist[i].EngineRunning = false;
        }
@@ -820,7 +820,7 @@ public class PoorDealership : GTA.Script
       {
        willardlist[i].EngineRunning = true;
        RemoveCarFromListwil(ref willardlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -838,7 +838,7 @@ public class PoorDealership : GTA.Script
 
     if (buccaneerlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(buccaneerlist[i]))
+     if (ped.isInVehicle(buccaneerlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -865,7 +865,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         buccaneerlist[i].EngineRunning = false;
        }
@@ -883,7 +883,7 @@ public class PoorDealership : GTA.Script
       {
        buccaneerlist[i].EngineRunning = true;
        RemoveCarFromListbuc(ref buccaneerlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -901,7 +901,7 @@ public class PoorDealership : GTA.Script
 
     if (dukeslist[i].Health > 0)
     {
-     if (MyP.isInVehicle(dukeslist[i]))
+     if (ped.isInVehicle(dukeslist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -928,7 +928,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         dukeslist[i].EngineRunning = false;
        }
@@ -946,7 +946,7 @@ public class PoorDealership : GTA.Script
       {
        dukeslist[i].EngineRunning = true;
        RemoveCarFromListduk(ref dukeslist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -964,7 +964,7 @@ public class PoorDealership : GTA.Script
 
     if (factionlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(factionlist[i]))
+     if (ped.isInVehicle(factionlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -991,7 +991,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         factionlist[i].EngineRunning = false;
        }
@@ -1009,7 +1009,7 @@ public class PoorDealership : GTA.Script
       {
        factionlist[i].EngineRunning = true;
        RemoveCarFromListfac(ref factionlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1027,7 +1027,7 @@ public class PoorDealership : GTA.Script
 
     if (vincentlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(vincentlist[i]))
+     if (ped.isInVehicle(vincentlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -1054,7 +1054,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         vincentlist[i].EngineRunning = false;
        }
@@ -1072,7 +1072,7 @@ public class PoorDealership : GTA.Script
       {
        vincentlist[i].EngineRunning = true;
        RemoveCarFromListvin(ref vincentlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1090,7 +1090,7 @@ public class PoorDealership : GTA.Script
 
     if (stalionlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(stalionlist[i]))
+     if (ped.isInVehicle(stalionlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -1117,7 +1117,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         stalionlist[i].EngineRunning = false;
        }
@@ -1135,7 +1135,7 @@ public class PoorDealership : GTA.Script
       {
        stalionlist[i].EngineRunning = true;
        RemoveCarFromListsta(ref stalionlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1153,7 +1153,7 @@ public class PoorDealership : GTA.Script
 
     if (speedolist[i].Health > 0)
     {
-     if (MyP.isInVehicle(speedolist[i]))
+     if (ped.isInVehicle(speedolist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -1180,7 +1180,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         speedolist[i].EngineRunning = false;
        }
@@ -1198,7 +1198,7 @@ public class PoorDealership : GTA.Script
       {
        speedolist[i].EngineRunning = true;
        RemoveCarFromListspe(ref speedolist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1216,7 +1216,7 @@ public class PoorDealership : GTA.Script
 
     if (rancherlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(rancherlist[i]))
+     if (ped.isInVehicle(rancherlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -1243,7 +1243,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         rancherlist[i].EngineRunning = false;
        }
@@ -1261,7 +1261,7 @@ public class PoorDealership : GTA.Script
       {
        rancherlist[i].EngineRunning = true;
        RemoveCarFromListran(ref rancherlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1279,7 +1279,7 @@ public class PoorDealership : GTA.Script
 
     if (bobcatlist[i].Health > 0)
     {
-     if (MyP.isInVehicle(bobcatlist[i]))
+     if (ped.isInVehicle(bobcatlist[i]))
      {
       if (this.Player.WantedLevel < 1)
       {
@@ -1306,7 +1306,7 @@ public class PoorDealership : GTA.Script
        }
        if (this.isKeyPressed(Keys.F))
        {
-        MyP.Task.LeaveVehicle();
+        ped.Task.LeaveVehicle();
         GTA.Game.DisplayText("");
         bobcatlist[i].EngineRunning = false;
        }
@@ -1324,7 +1324,7 @@ public class PoorDealership : GTA.Script
       {
        bobcatlist[i].EngineRunning = true;
        RemoveCarFromListbob(ref bobcatlist, i);
-       this.Player.WantedLevel = orignalWLPlayer;
+       this.Player.WantedLevel = wanted;
       }
      }
     }
@@ -1355,11 +1355,11 @@ public class PoorDealership : GTA.Script
      }
     }
     AroundCar = GTA.World.GetVehicles(bliplist[i].Position, 60f);
-    foreach (GTA.Vehicle p in AroundCar)
+    foreach (GTA.Vehicle v in AroundCar)
     {
-     if (p != Player.Character.CurrentVehicle)
+     if (v != Player.Character.CurrentVehicle)
      {
-      p.NoLongerNeeded();
+      v.NoLongerNeeded();
      }
     }
     //EmporerList
@@ -1799,12 +1799,12 @@ public class PoorDealership : GTA.Script
    }
   }
   {
-   foreach (GTA.Vehicle p in GTA.World.GetVehicles(new GTA.Vector3(-10000f, 10000f, 9.68f), 20f))
+   foreach (GTA.Vehicle v in GTA.World.GetVehicles(new GTA.Vector3(-10000f, 10000f, 9.68f), 20f))
    {
-    if (p != Player.Character.CurrentVehicle)
+    if (v != Player.Character.CurrentVehicle)
     {
-     p.NoLongerNeeded();
-     p.Delete();
+     v.NoLongerNeeded();
+     v.Delete();
     }
    }
   }
